@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -9,8 +10,16 @@ namespace SumAndProTest.Tests
     /// <summary>
     /// Drives the program's windows as a student would: forms shown, fields typed, buttons pressed.
     /// </summary>
-    public class FormTests
+    public class FormTests : IDisposable
     {
+        /// <summary>
+        /// Closes what a test left open, so a failed test can't hold the next one's dialog.
+        /// </summary>
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Close();
+        }
+
         static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -35,6 +44,47 @@ namespace SumAndProTest.Tests
                 act(form);
             };
             Application.Idle += idle;
+        }
+
+        /// <summary>
+        /// The scoring answer of each question: r radio, c boxes, t typed text.
+        /// </summary>
+        static readonly string[] Right = { "r1", "c23", "t312", "r2", "r3", "t213", "c123", "r1", "t4132", "r3",
+            "c13", "t123", "r3", "c134", "t1432", "r2", "r1", "r2", "c123", "r1" };
+
+        static void Answer(TestProcessForm f, int n, string a)
+        {
+            if (a[0] == 't') Field<TextBox>(f, "textBoxQuest" + n).Text = a.Substring(1);
+            else foreach (char c in a.Substring(1))
+                if (a[0] == 'r') Field<RadioButton>(f, "radio" + c + "Quest" + n).Checked = true;
+                else Field<CheckBox>(f, "check" + c + "Quest" + n).Checked = true;
+            Click(f, "btnApply" + n);
+        }
+
+        static TestProcessForm StartedTest()
+        {
+            TestProcessForm f = new TestProcessForm();
+            f.Show();
+            Click(f, "btnApply0");
+            return f;
+        }
+
+        static Image Marker(TestProcessForm f, int n)
+        {
+            return Field<Button>(f, "btnQuestion" + n).BackgroundImage;
+        }
+
+        static int Page(TestProcessForm f)
+        {
+            return Field<TabControl>(f, "tabQuestions").SelectedIndex;
+        }
+
+        /// <summary>
+        /// Raises a control's event the way a click or a focus change does.
+        /// </summary>
+        static void Raise(Control c, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
         }
 
         [Fact]
@@ -64,6 +114,155 @@ namespace SumAndProTest.Tests
             Click(reg, "btnStart");
             Assert.Equal(new[] { header1, header2, greeting1, greeting2 }, seen);
             Assert.True(reg.IsDisposed);
+        }
+
+        [Fact]
+        public void StartTestOpensQuestion1AsCurrent()
+        {
+            TestProcessForm f = StartedTest();
+            Assert.Equal(1, Page(f));
+            Assert.Same(Field<Image>(f, "now"), Marker(f, 1));
+        }
+
+        [Fact]
+        public void SingleChoiceNeedsAChoiceThenGradesOnceAndMovesOn()
+        {
+            TestProcessForm f = StartedTest();
+            Click(f, "btnApply1");
+            Assert.True(Field<Label>(f, "labelQuest1Error").Visible);
+            Assert.Equal(1, Page(f));
+            Answer(f, 1, "r1");
+            Assert.False(Field<Label>(f, "labelQuest1Error").Visible);
+            Assert.False(Field<RadioButton>(f, "radio2Quest1").Enabled);
+            Assert.False(Field<Button>(f, "btnApply1").Enabled);
+            Assert.Same(Field<Image>(f, "correct"), Marker(f, 1));
+            Assert.Equal(1, f.k);
+            Assert.Equal(2, Page(f));
+            Assert.Same(Field<Image>(f, "now"), Marker(f, 2));
+            Click(f, "btnQuestion4");
+            Answer(f, 4, "r1");
+            Assert.Same(Field<Image>(f, "incorrect"), Marker(f, 4));
+            Assert.Equal(1, f.k);
+        }
+
+        [Fact]
+        public void SeveralChoiceNeedsTwoTicksThenGradesByItsRule()
+        {
+            TestProcessForm f = StartedTest();
+            Click(f, "btnQuestion2");
+            Click(f, "btnApply2");
+            Assert.True(Field<Label>(f, "labelQuest2Error").Visible);
+            Answer(f, 2, "c3");
+            Assert.True(Field<Label>(f, "labelQuest2Error").Visible);
+            Assert.Equal(2, Page(f));
+            Answer(f, 2, "c12");
+            Assert.False(Field<CheckBox>(f, "check4Quest2").Enabled);
+            Assert.Same(Field<Image>(f, "correct"), Marker(f, 2));
+            Assert.Equal(3, Page(f));
+            Click(f, "btnQuestion7");
+            Answer(f, 7, "c14");
+            Assert.Same(Field<Image>(f, "incorrect"), Marker(f, 7));
+            Assert.Equal(1, f.k);
+        }
+
+        [Fact]
+        public void TypedAnswerKeepsItsPlaceholderAndComparesExactly()
+        {
+            TestProcessForm f = StartedTest();
+            Click(f, "btnQuestion3");
+            TextBox box = Field<TextBox>(f, "textBoxQuest3");
+            Click(f, "btnApply3");
+            Assert.True(Field<Label>(f, "labelQuest3Error").Visible);
+            Raise(box, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.Equal("", box.Text);
+            Assert.Equal(Color.DarkSlateBlue, box.ForeColor);
+            Click(f, "btnApply3");
+            Assert.True(Field<Label>(f, "labelQuest3Error").Visible);
+            Raise(box, "OnLeave", EventArgs.Empty);
+            Assert.Equal("Введите ответ", box.Text);
+            Assert.Equal(SystemColors.ControlDark, box.ForeColor);
+            Answer(f, 3, "t 312");
+            Assert.False(box.Enabled);
+            Assert.Same(Field<Image>(f, "incorrect"), Marker(f, 3));
+            Click(f, "btnQuestion15");
+            Raise(Field<TextBox>(f, "textBoxQuest15"), "OnClick", EventArgs.Empty);
+            Assert.Equal("", Field<TextBox>(f, "textBoxQuest15").Text);
+            Answer(f, 15, "t1342");
+            Assert.Same(Field<Image>(f, "correct"), Marker(f, 15));
+            Assert.Equal(1, f.k);
+        }
+
+        [Fact]
+        public void NavigationMarksCurrentOpenAndAnsweredQuestions()
+        {
+            TestProcessForm f = StartedTest();
+            Click(f, "btnQuestion2");
+            Answer(f, 2, Right[1]);
+            Click(f, "btnQuestion1");
+            Assert.Equal(1, Page(f));
+            Assert.Same(Field<Image>(f, "now"), Marker(f, 1));
+            Assert.Same(Field<Image>(f, "empty2"), Marker(f, 3));
+            Answer(f, 1, Right[0]);
+            Assert.Equal(2, Page(f));
+            Assert.Same(Field<Image>(f, "correct"), Marker(f, 2));
+            Click(f, "btnQuestion20");
+            Assert.Equal(20, Page(f));
+            Assert.Same(Field<Image>(f, "now"), Marker(f, 20));
+            Assert.Same(Field<Image>(f, "correct"), Marker(f, 1));
+        }
+
+        [Fact]
+        public void ResultCountsEveryScoringAnswer()
+        {
+            TestProcessForm f = StartedTest();
+            for (int n = 1; n <= 20; n++) Answer(f, n, Right[n - 1]);
+            Assert.Equal(21, Page(f));
+            Assert.StartsWith("Вы ответили на 20/20 вопросов правильно!", Field<Label>(f, "label4").Text);
+            Assert.All(Enumerable.Range(1, 20), n => Assert.Same(Field<Image>(f, "correct"), Marker(f, n)));
+        }
+
+        [Fact]
+        public void LeaveAsksFirstThenReturnsToRegistration()
+        {
+            TestProcessForm f = StartedTest();
+            Answer(f, 1, Right[0]);
+            Assert.False(Field<Panel>(f, "panelAttention").Visible);
+            Click(f, "btnBack");
+            Assert.True(Field<Panel>(f, "panelAttention").Visible);
+            Click(f, "btnNO");
+            Assert.False(Field<Panel>(f, "panelAttention").Visible);
+            Assert.Equal(1, f.k);
+            Assert.False(Field<Button>(f, "btnApply1").Enabled);
+            Assert.Equal(2, Page(f));
+            Click(f, "btnBack");
+            bool testHidden = false;
+            OnShown<RegForm>(r => { testHidden = !f.Visible; r.Close(); });
+            Click(f, "btnOK");
+            Assert.True(testHidden);
+            Assert.True(f.IsDisposed);
+        }
+
+        [Fact]
+        public void StartAgainBeginsANewTestFromZero()
+        {
+            TestProcessForm f = StartedTest();
+            for (int n = 1; n <= 20; n++) Answer(f, n, Right[n - 1]);
+            TestProcessForm again = null;
+            bool open = false;
+            OnShown<RegForm>(r =>
+            {
+                OnShown<TestProcessForm>(t =>
+                {
+                    again = t;
+                    open = t.k == 0 && Enumerable.Range(1, 20).All(n => Field<Button>(t, "btnApply" + n).Enabled);
+                    t.Close();
+                });
+                Click(r, "btnStart");
+            });
+            Click(f, "button1");
+            Assert.NotSame(f, again);
+            Assert.True(open);
+            Assert.True(f.IsDisposed);
         }
     }
 }
