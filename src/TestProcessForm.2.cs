@@ -78,9 +78,9 @@ namespace SumAndProTest
                 // tab-change handler reads it to decide whether the navigation image may still be
                 // changed.
                 btnApply19.Enabled = false;
-                // Graded correct when boxes 1, 2 and 3 are all ticked.
+                // Graded correct when boxes 1, 2 and 3 are all ticked and box 4 is clear.
                 if (check1Quest19.Checked && check2Quest19.Checked
-                    && check3Quest19.Checked)
+                    && check3Quest19.Checked && !check4Quest19.Checked)
                 {
                     btnQuestion19.BackgroundImage = correct;
                     k++;

@@ -422,9 +422,8 @@ namespace SumAndProTest
                 // score is counted.
                 check1Quest2.Enabled = check2Quest2.Enabled = check3Quest2.Enabled = check4Quest2.Enabled = false;
                 btnApply2.Enabled = false;
-                // Counted correct whenever boxes 2 and 3 are both ticked, whatever boxes 1 and 4
-                // hold. For example, ticking 1, 2 and 3 also scores here.
-                if (check2Quest2.Checked && check3Quest2.Checked)
+                // Counted correct when boxes 2 and 3 are both ticked and boxes 1 and 4 are clear.
+                if (!check1Quest2.Checked && check2Quest2.Checked && check3Quest2.Checked && !check4Quest2.Checked)
                 {
                     btnQuestion2.BackgroundImage = correct;
                     k++;
@@ -580,9 +579,8 @@ namespace SumAndProTest
 
                 check1Quest7.Enabled = check2Quest7.Enabled = check3Quest7.Enabled = check4Quest7.Enabled = false;
                 btnApply7.Enabled = false;
-                // Counted correct whenever boxes 1, 2 and 3 are all ticked; box 4 is not examined,
-                // so ticking all four also scores.
-                if (check1Quest7.Checked  && check2Quest7.Checked && check3Quest7.Checked)
+                // Counted correct when boxes 1, 2 and 3 are all ticked and box 4 is clear.
+                if (check1Quest7.Checked  && check2Quest7.Checked && check3Quest7.Checked && !check4Quest7.Checked)
                 {
                     btnQuestion7.BackgroundImage = correct;
                     k++;
@@ -700,9 +698,8 @@ namespace SumAndProTest
                 labelQuest11Error.Visible = false;
                 check1Quest11.Enabled = check2Quest11.Enabled = check3Quest11.Enabled = check4Quest11.Enabled = false;
                 btnApply11.Enabled = false;
-                // Counted correct whenever boxes 1 and 3 are both ticked; boxes 2 and 4 are not
-                // examined.
-                if (check1Quest11.Checked && check3Quest11.Checked)
+                // Counted correct when boxes 1 and 3 are both ticked and boxes 2 and 4 are clear.
+                if (check1Quest11.Checked && !check2Quest11.Checked && check3Quest11.Checked && !check4Quest11.Checked)
                 {
                     btnQuestion11.BackgroundImage = correct;
                     k++;
@@ -792,8 +789,8 @@ namespace SumAndProTest
                 labelQuest14Error.Visible = false;
                 check1Quest14.Enabled = check2Quest14.Enabled = check3Quest14.Enabled = check4Quest14.Enabled = false;
                 btnApply14.Enabled = false;
-                // Counted correct whenever boxes 1, 3 and 4 are all ticked; box 2 is not examined.
-                if (check1Quest14.Checked && check3Quest14.Checked && check4Quest14.Checked)
+                // Counted correct when boxes 1, 3 and 4 are all ticked and box 2 is clear.
+                if (check1Quest14.Checked && !check2Quest14.Checked && check3Quest14.Checked && check4Quest14.Checked)
                 {
                     btnQuestion14.BackgroundImage = correct;
                     k++;

@@ -155,14 +155,17 @@ namespace SumAndProTest.Tests
             Answer(f, 2, "c3");
             Assert.True(Field<Label>(f, "labelQuest2Error").Visible);
             Assert.Equal(2, Page(f));
-            Answer(f, 2, "c12");
+            Answer(f, 2, "c124");
             Assert.False(Field<CheckBox>(f, "check4Quest2").Enabled);
-            Assert.Same(Field<Image>(f, "correct"), Marker(f, 2));
+            Assert.Same(Field<Image>(f, "incorrect"), Marker(f, 2));
             Assert.Equal(3, Page(f));
-            Click(f, "btnQuestion7");
-            Answer(f, 7, "c14");
-            Assert.Same(Field<Image>(f, "incorrect"), Marker(f, 7));
-            Assert.Equal(1, f.k);
+            foreach (int n in new[] { 7, 11, 14, 19 })
+            {
+                Click(f, "btnQuestion" + n);
+                Answer(f, n, "c1234");
+                Assert.Same(Field<Image>(f, "incorrect"), Marker(f, n));
+            }
+            Assert.Equal(0, f.k);
         }
 
         [Fact]
