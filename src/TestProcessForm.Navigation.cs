@@ -128,7 +128,7 @@ namespace SumAndProTest
                 // The total is fixed at 20 in the text. If k is 14, for example, the label reads
                 // "Вы ответили на 14/20 ...". Adding or removing questions means changing this
                 // number too.
-                label4.Text = "Вы ответили на " + Convert.ToString(k) + 
+                labelResult.Text = "Вы ответили на " + Convert.ToString(k) + 
                     "/20 вопросов правильно!\nМожете посмотреть на свои ошибки " 
                     + "или начать заново.";
             }
@@ -601,7 +601,7 @@ namespace SumAndProTest
         /// <summary>
         /// Returns to registration so the test can be started again.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnRestart_Click(object sender, EventArgs e)
         {
             // The test window is hidden, not closed, before the modal dialog opens. It stays alive
             // while RegForm is shown.

@@ -184,9 +184,9 @@ namespace SumAndProTest
         private CheckBox check2Quest2;
         private CheckBox check1Quest2;
         private Label labelQuest2Error;
-        private PictureBox pictureBox1;
+        private PictureBox picture1Quest2;
         private Label labelQuestion2;
-        private PictureBox pictureBox2;
+        private PictureBox picture2Quest2;
         private CheckBox check4Quest7;
         private CheckBox check3Quest7;
         private CheckBox check2Quest7;
@@ -219,10 +219,10 @@ namespace SumAndProTest
         private PictureBox picture2Quest19;
         private Label labelQuestion19;
         private PictureBox picture1Quest19;
-        private Label label3;
-        private Label label2;
-        private Label label4;
-        private Button button1;
+        private Label labelResultName;
+        private Label labelResultFam;
+        private Label labelResult;
+        private Button btnRestart;
         private Label labelQuestion4;
         private Label labelQuest4Error;
         private RadioButton radio3Quest4;
@@ -285,17 +285,17 @@ namespace SumAndProTest
             {
                 labelSaveFam.Text = "Фамилия: " + RegForm.fam;
                 labelSaveName.Text = "Имя: " + RegForm.name;
-                label2.Text = RegForm.fam;
-                // The trailing comma is part of the greeting; label2 and label3 carry the same
-                // values without the "Фамилия:"/"Имя:" prefixes.
-                label3.Text = RegForm.name + ",";
+                labelResultFam.Text = RegForm.fam;
+                // The trailing comma is part of the greeting; labelResultFam and labelResultName
+                // carry the same values without the "Фамилия:"/"Имя:" prefixes.
+                labelResultName.Text = RegForm.name + ",";
             }
             else
             {
                 labelSaveFam.Text = "";
                 labelSaveName.Text = "Вы: Аноним";
-                label2.Text = "";
-                label3.Text = "Аноним,";
+                labelResultFam.Text = "";
+                labelResultName.Text = "Аноним,";
             }
         }
 
@@ -321,10 +321,10 @@ namespace SumAndProTest
         private void btnOK_Click(object sender, EventArgs e)
         {
             this.Hide();
-            RegForm a = new RegForm();
+            RegForm form = new RegForm();
             // A new RegForm is created on every confirmation. Any score held in k is not passed to
             // it and is lost when this form closes.
-            a.ShowDialog();
+            form.ShowDialog();
             this.Close();
         }
 

@@ -108,7 +108,7 @@ namespace SumAndProTest.Tests
             string[] seen = null;
             OnShown<TestProcessForm>(t =>
             {
-                seen = new[] { "labelSaveFam", "labelSaveName", "label2", "label3" }.Select(l => Field<Label>(t, l).Text).ToArray();
+                seen = new[] { "labelSaveFam", "labelSaveName", "labelResultFam", "labelResultName" }.Select(l => Field<Label>(t, l).Text).ToArray();
                 t.Close();
             });
             Click(reg, "btnStart");
@@ -220,7 +220,7 @@ namespace SumAndProTest.Tests
             TestProcessForm f = StartedTest();
             for (int n = 1; n <= 20; n++) Answer(f, n, Right[n - 1]);
             Assert.Equal(21, Page(f));
-            Assert.StartsWith("Вы ответили на 20/20 вопросов правильно!", Field<Label>(f, "label4").Text);
+            Assert.StartsWith("Вы ответили на 20/20 вопросов правильно!", Field<Label>(f, "labelResult").Text);
             Assert.All(Enumerable.Range(1, 20), n => Assert.Same(Field<Image>(f, "correct"), Marker(f, n)));
         }
 
@@ -262,7 +262,7 @@ namespace SumAndProTest.Tests
                 });
                 Click(r, "btnStart");
             });
-            Click(f, "button1");
+            Click(f, "btnRestart");
             Assert.NotSame(f, again);
             Assert.True(open);
             Assert.True(f.IsDisposed);
