@@ -12,7 +12,7 @@ namespace SumAndProTest
         /// </summary>
         private void btnApply18_Click(object sender, EventArgs e)
         {
-            // With no option chosen, only the error label is shown. Nothing is locked and k is
+            // With no option chosen, only the error label is shown. Nothing is locked and score is
             // left alone, so the user can still answer.
             if (!radio1Quest18.Checked && !radio2Quest18.Checked 
                 && !radio3Quest18.Checked)
@@ -23,16 +23,16 @@ namespace SumAndProTest
             {
                 labelQuest18Error.Visible = false;
                 // Disabling the options and the Apply button makes grading one-shot. Without this,
-                // pressing Apply again would add to k a second time.
+                // pressing Apply again would add to score a second time.
                 radio1Quest18.Enabled = radio2Quest18.Enabled = 
                     radio3Quest18.Enabled  = false;
                 btnApply18.Enabled = false;
                 if (radio2Quest18.Checked)
                 {
                     btnQuestion18.BackgroundImage = correct;
-                    // k counts correct answers across all questions. Each question can add to it
+                    // score counts correct answers across all questions. Each question can add to it
                     // at most once, because its Apply button is disabled above.
-                    k++;
+                    score++;
                 }
                 else
                 {
@@ -83,7 +83,7 @@ namespace SumAndProTest
                     && check3Quest19.Checked && !check4Quest19.Checked)
                 {
                     btnQuestion19.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else
                 {
@@ -116,7 +116,7 @@ namespace SumAndProTest
                 if (radio1Quest20.Checked)
                 {
                     btnQuestion20.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else
                 {
@@ -125,10 +125,10 @@ namespace SumAndProTest
                 // The result page is selected before its text is filled in. Both steps run in the
                 // same handler, so the label is set before the page is redrawn.
                 tabQuestions.SelectTab(21);
-                // The total is fixed at 20 in the text. If k is 14, for example, the label reads
+                // The total is fixed at 20 in the text. If score is 14, for example, the label reads
                 // "Вы ответили на 14/20 ...". Adding or removing questions means changing this
                 // number too.
-                labelResult.Text = "Вы ответили на " + Convert.ToString(k) + 
+                labelResult.Text = "Вы ответили на " + Convert.ToString(score) + 
                     "/20 вопросов правильно!\nМожете посмотреть на свои ошибки " 
                     + "или начать заново.";
             }
@@ -611,7 +611,7 @@ namespace SumAndProTest
             // registration dialog has finished.
             form.ShowDialog();
             // Closing here releases this test window. A new attempt uses whatever window RegForm
-            // opens, so k and the locked answers are not carried over.
+            // opens, so score and the locked answers are not carried over.
             this.Close();
         }
         /// <summary>

@@ -271,7 +271,7 @@ namespace SumAndProTest
         /// Number of correctly answered questions so far. Each apply handler adds one at most once,
         /// because it disables its own button before returning.
         /// </summary>
-        public int k = 0;
+        public int score = 0;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -322,7 +322,7 @@ namespace SumAndProTest
         {
             this.Hide();
             RegForm form = new RegForm();
-            // A new RegForm is created on every confirmation. Any score held in k is not passed to
+            // A new RegForm is created on every confirmation. The score is not passed to
             // it and is lost when this form closes.
             form.ShowDialog();
             this.Close();
@@ -330,7 +330,7 @@ namespace SumAndProTest
 
         /// <summary>
         /// Hiding the panel returns the student to the quiz unchanged. Answers already locked stay
-        /// locked and k keeps its value.
+        /// locked and score keeps its value.
         /// </summary>
         private void btnNO_Click(object sender, EventArgs e)
         {
@@ -369,7 +369,7 @@ namespace SumAndProTest
                 // leaves no stale message behind.
                 labelQuest1Error.Visible = false;
                 // Locking the choices and the apply button together is what keeps each question
-                // graded once. While btnApply1 is disabled, this handler cannot run again, so k
+                // graded once. While btnApply1 is disabled, this handler cannot run again, so score
                 // cannot be incremented twice for the same question.
                 radio1Quest1.Enabled=radio2Quest1.Enabled = radio3Quest1.Enabled = false;
                 // Other handlers read this Enabled flag to decide whether question 1 still needs
@@ -379,10 +379,10 @@ namespace SumAndProTest
                 if (radio1Quest1.Checked)
                 {
                     btnQuestion1.BackgroundImage = correct;
-                    // k is the running score: it only ever rises by one per question graded
+                    // score is the running total: it only ever rises by one per question graded
                     // correct, and nothing shown resets it. It starts at 0 and can reach at most
                     // the number of graded questions.
-                    k++;
+                    score++;
                 }
                 else btnQuestion1.BackgroundImage = incorrect;
                 // The next tab is selected only after grading succeeds. When no choice is made,
@@ -426,7 +426,7 @@ namespace SumAndProTest
                 if (!check1Quest2.Checked && check2Quest2.Checked && check3Quest2.Checked && !check4Quest2.Checked)
                 {
                     btnQuestion2.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion2.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(3);
@@ -463,7 +463,7 @@ namespace SumAndProTest
                 if (textBoxQuest3.Text == "312")
                 {
                     btnQuestion3.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion3.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(4);
@@ -492,7 +492,7 @@ namespace SumAndProTest
                 if (radio2Quest4.Checked)
                 {
                     btnQuestion4.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion4.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(5);
@@ -520,7 +520,7 @@ namespace SumAndProTest
                 if (radio3Quest5.Checked)
                 {
                     btnQuestion5.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion5.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(6);
@@ -549,7 +549,7 @@ namespace SumAndProTest
                 if (textBoxQuest6.Text == "213")
                 {
                     btnQuestion6.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion6.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(7);
@@ -583,7 +583,7 @@ namespace SumAndProTest
                 if (check1Quest7.Checked  && check2Quest7.Checked && check3Quest7.Checked && !check4Quest7.Checked)
                 {
                     btnQuestion7.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion7.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(8);
@@ -611,7 +611,7 @@ namespace SumAndProTest
                 if (radio1Quest8.Checked)
                 {
                     btnQuestion8.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion8.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(9);
@@ -641,7 +641,7 @@ namespace SumAndProTest
                 if (textBoxQuest9.Text == "4132")
                 {
                     btnQuestion9.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion9.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(10);
@@ -669,7 +669,7 @@ namespace SumAndProTest
                 if (radio3Quest10.Checked)
                 {
                     btnQuestion10.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion10.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(11);
@@ -702,7 +702,7 @@ namespace SumAndProTest
                 if (check1Quest11.Checked && !check2Quest11.Checked && check3Quest11.Checked && !check4Quest11.Checked)
                 {
                     btnQuestion11.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion11.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(12);
@@ -732,7 +732,7 @@ namespace SumAndProTest
                 if (textBoxQuest12.Text == "123")
                 {
                     btnQuestion12.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion12.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(13);
@@ -760,7 +760,7 @@ namespace SumAndProTest
                 if (radio3Quest13.Checked)
                 {
                     btnQuestion13.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion13.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(14);
@@ -793,7 +793,7 @@ namespace SumAndProTest
                 if (check1Quest14.Checked && !check2Quest14.Checked && check3Quest14.Checked && check4Quest14.Checked)
                 {
                     btnQuestion14.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion14.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(15);
@@ -824,7 +824,7 @@ namespace SumAndProTest
                 if (textBoxQuest15.Text == "1432" || textBoxQuest15.Text == "1342")
                 {
                     btnQuestion15.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion15.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(16);
@@ -852,7 +852,7 @@ namespace SumAndProTest
                 if (radio2Quest16.Checked)
                 {
                     btnQuestion16.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion16.BackgroundImage = incorrect;
                 tabQuestions.SelectTab(17);
@@ -880,7 +880,7 @@ namespace SumAndProTest
                 if (radio1Quest17.Checked)
                 {
                     btnQuestion17.BackgroundImage = correct;
-                    k++;
+                    score++;
                 }
                 else btnQuestion17.BackgroundImage = incorrect;
                 // Moves on to tab 18. As in every handler, the index equals the question number,

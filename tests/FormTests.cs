@@ -136,13 +136,13 @@ namespace SumAndProTest.Tests
             Assert.False(Field<RadioButton>(f, "radio2Quest1").Enabled);
             Assert.False(Field<Button>(f, "btnApply1").Enabled);
             Assert.Same(Field<Image>(f, "correct"), Marker(f, 1));
-            Assert.Equal(1, f.k);
+            Assert.Equal(1, f.score);
             Assert.Equal(2, Page(f));
             Assert.Same(Field<Image>(f, "now"), Marker(f, 2));
             Click(f, "btnQuestion4");
             Answer(f, 4, "r1");
             Assert.Same(Field<Image>(f, "incorrect"), Marker(f, 4));
-            Assert.Equal(1, f.k);
+            Assert.Equal(1, f.score);
         }
 
         [Fact]
@@ -165,7 +165,7 @@ namespace SumAndProTest.Tests
                 Answer(f, n, "c1234");
                 Assert.Same(Field<Image>(f, "incorrect"), Marker(f, n));
             }
-            Assert.Equal(0, f.k);
+            Assert.Equal(0, f.score);
         }
 
         [Fact]
@@ -192,7 +192,7 @@ namespace SumAndProTest.Tests
             Assert.Equal("", Field<TextBox>(f, "textBoxQuest15").Text);
             Answer(f, 15, "t1342");
             Assert.Same(Field<Image>(f, "correct"), Marker(f, 15));
-            Assert.Equal(1, f.k);
+            Assert.Equal(1, f.score);
         }
 
         [Fact]
@@ -234,7 +234,7 @@ namespace SumAndProTest.Tests
             Assert.True(Field<Panel>(f, "panelAttention").Visible);
             Click(f, "btnNO");
             Assert.False(Field<Panel>(f, "panelAttention").Visible);
-            Assert.Equal(1, f.k);
+            Assert.Equal(1, f.score);
             Assert.False(Field<Button>(f, "btnApply1").Enabled);
             Assert.Equal(2, Page(f));
             Click(f, "btnBack");
@@ -257,7 +257,7 @@ namespace SumAndProTest.Tests
                 OnShown<TestProcessForm>(t =>
                 {
                     again = t;
-                    open = t.k == 0 && Enumerable.Range(1, 20).All(n => Field<Button>(t, "btnApply" + n).Enabled);
+                    open = t.score == 0 && Enumerable.Range(1, 20).All(n => Field<Button>(t, "btnApply" + n).Enabled);
                     t.Close();
                 });
                 Click(r, "btnStart");
