@@ -261,7 +261,7 @@ namespace SumAndProTest
 
         /// <summary>
         /// Marker images for the question buttons. "now" marks the question being shown, "correct"
-        /// and "incorrect" mark graded questions, and empty2 is not assigned by any handler here.
+        /// and "incorrect" mark graded questions, and empty2 marks an open question not being shown.
         /// </summary>
         System.Drawing.Image empty2 = SumAndProTest.Properties.Resources.empty2;
         System.Drawing.Image now = SumAndProTest.Properties.Resources.orange;
